@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+public abstract class AFunctionalItem : Item
+{
+
+    public abstract void Function();
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Item : MonoBehaviour
+{
+
+    [SerializeField] Texture2D ItemImg;
+    protected string itemName;
+}

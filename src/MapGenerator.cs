@@ -1,0 +1,155 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+
+using Random = UnityEngine.Random;
+
+public class MapGenerator : MonoBehaviour
+{
+
+    private int MIN_NEW_NODES_AMOUNT = 1;
+    private int MAX_NEW_NODES_AMOUNT = 3;
+    private int MAX_NUM_OF_ENCOUNTERS = 9;
+    private int currentEncounterNumber;
+    private EncounterNodeAdapter currNode;
+    public GameObject nodePrefab;
+    public GameObject temp;
+    public GameObject gameManager;
+    public GameObject Encounter;
+    public GameObject Map;
+    public GameObject EncImage;
+    public GameObject EncInfo;
+    public GameObject finalEnc;
+    private List<OneHeroEncounter> currClickable;
+    private bool movemapplease;
+    private Vector3 origin;
+    private float temporigin;
+
+    public int encounterLevel;
+
+    public GameObject[] encounterPosition;
+
+    public void GenerateNextLayer()
+    {
+        currentEncounterNumber++;
+        Debug.Log($"{currentEncounterNumber}");
+        if (currentEncounterNumber == MAX_NUM_OF_ENCOUNTERS)
+        {
+            Debug.Log("last");
+            gameManager.GetComponent<GameManager>().lastEnc = true;
+            return;
+        }
+
+        List<EncounterNodeAdapter> nextNodes = new List<EncounterNodeAdapter>();
+        int numOfNewEncounters = new System.Random().Next(MIN_NEW_NODES_AMOUNT, MAX_NEW_NODES_AMOUNT + 1);
+        for (int i = 0; i < numOfNewEncounters; i++)
+        {
+            OneHeroEncounter encounter = gameManager.GetComponent<GameManager>().EncounterStash.GetRandomItem();
+            EncounterNodeAdapter newNode = new EncounterNodeAdapter(encounter);
+            nextNodes.Add(newNode);
+        }
+    }
+
+    public List<OneHeroEncounter> gnl2(){
+
+        int temp = new System.Random().Next(MIN_NEW_NODES_AMOUNT, MAX_NEW_NODES_AMOUNT+1);
+
+        List<OneHeroEncounter> ennyi = new List<OneHeroEncounter>();
+
+        for(int i = 0; i <temp; i++){
+
+            OneHeroEncounter enc = gameManager.GetComponent<GameManager>().EncounterStash.GetRandomItem();
+
+            ennyi.Add(enc);
+
+
+        }
+
+        return ennyi;
+    }
+
+    void Start()
+    {
+
+        currentEncounterNumber = 0;
+
+        gameManager.GetComponent<GameManager>().init();
+        System.Random temp = new System.Random();
+        GetComponent<Image>().sprite = Resources.Load<Sprite>("Map"+temp.Next(1,6));
+        movemapplease = false;
+        origin = transform.position;
+    }
+
+    public void Begin()
+    {
+        generateLayer(encounterLevel);
+         Encounter.SetActive(false);
+    }
+
+    public void MoveMap(){
+        movemapplease = true;
+        temporigin = 0;
+    }
+
+    public void generateLayer(int encounterLevel){
+        currentEncounterNumber++;
+
+        if(currentEncounterNumber == 9){
+
+            finalEnc.SetActive(true);
+            return;
+
+        }
+
+        for(int i = 0; i<10; i++){
+
+            transform.GetChild(i).gameObject.SetActive(true);
+        }
+
+        
+        encounterPosition = new GameObject[4];
+
+        for(int i =0; i < 3; i ++){
+
+            encounterPosition[i] = transform.GetChild(encounterLevel).GetChild(i).gameObject;
+
+        }
+
+        currClickable = gnl2();
+
+        for(int i = 0; i < currClickable.Count; i++){
+
+            temp = Instantiate(nodePrefab, encounterPosition[i].transform);
+            temp.GetComponent<OneHeroEncounter>().LoadOneHeroEncounter(currClickable[i]);
+            temp.transform.position = new Vector3(temp.transform.position.x, temp.transform.position.y, 3);
+
+        }
+
+        this.encounterLevel++;
+
+
+    }
+
+
+
+
+
+
+
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+        if(movemapplease && temporigin < 90){
+            transform.position += new Vector3(0,-1,0);
+            temporigin++;
+        }
+
+
+
+        
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+
+
+
+public class RandomList<T>{
+
+    [SerializeField] public List<T> stash;
+
+    public RandomList(){
+        
+        stash = new List<T>();
+
+
+    }
+
+
+    public T GetRandomItem(){
+        System.Random random = new System.Random();
+        int rand = random.Next(0, stash.Count);
+        T temp = stash[rand];
+        stash.RemoveAt(rand);
+        return temp;
+
+    }
+
+    public void AddNewItem(T newItem){
+        stash.Add(newItem);
+    }
+}
