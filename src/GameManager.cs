@@ -124,7 +124,7 @@ public class GameManager : MonoBehaviour
         var filePath = Path.Combine(Directory.GetCurrentDirectory(), "\\EncounterSheet.csv");
         
 
-        StreamReader reader = new StreamReader(Directory.GetCurrentDirectory()+"\\Assets\\Resources\\EncounterSheet.csv");
+        StreamReader reader = new StreamReader(Path.Combine(Directory.GetCurrentDirectory(), "Assets", "Resources", "EncounterSheet.csv"));
         bool endOfFile = false;
 
         while(!endOfFile){
