@@ -31,7 +31,7 @@ public class EncounterNodeAdapter : MonoBehaviour
 
     public void add(EncounterNodeAdapter NextEncounters)
     {
-
+        (nextEncounters ??= new List<EncounterNodeAdapter>()).Add(NextEncounters);
     }
 
     public List<EncounterNodeAdapter> GetNextNodes()
