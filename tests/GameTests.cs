@@ -14,18 +14,18 @@ public class GameTests
 
     private static GameManager manager => GameObject.Find("GameManager").GetComponent<GameManager>();
 
-    private GameObject[] Cards => new[] { manager.h1, manager.h2, manager.h3, manager.h4, manager.h5 };
+    private static GameObject[] Cards => new[] { manager.h1, manager.h2, manager.h3, manager.h4, manager.h5 };
 
-    private AHero Hero(int card) => Cards[card - 1].GetComponent<AHero>();
+    private static AHero Hero(int card) => Cards[card - 1].GetComponent<AHero>();
 
-    private AHero Ready(int card, int cun = 3, int moral = 3, int str = 3, string item = "Sword")
+    private static AHero Ready(int card, int cun = 3, int moral = 3, int str = 3, string item = "Sword")
     {
         AHero hero = Hero(card);
         (hero.cun, hero.moral, hero.str, hero.item) = (cun, moral, str, item);
         return hero;
     }
 
-    private OneHeroEncounter Meet(string item, int minimum, string penaltyStat)
+    private static OneHeroEncounter Meet(string item, int minimum, string penaltyStat)
     {
         OneHeroEncounter encounter = manager.Encounter.GetComponent<OneHeroEncounter>();
         encounter.LoadOneHeroEncounter(new OneHeroEncounter("Test", "A test", item, minimum, minimum, minimum, -2, penaltyStat, "Failed", "Passed", "EncCave", "Node"));
@@ -130,7 +130,7 @@ public class GameTests
     {
         for (int card = 1; card <= 5; card++)
         {
-            AHero hero = GameObject.Find("H" + card).GetComponent<AHero>();
+            AHero hero = Hero(card);
             Assert.Equal((hero.cun.ToString(), hero.moral.ToString(), hero.str.ToString()), (Text($"H{card}/Cun"), Text($"H{card}/Mrl"), Text($"H{card}/Str")));
         }
         Meet("Rope", 9, "Mrl");
