@@ -103,7 +103,7 @@ public static class Scenes
         {
             Make("Slot" + slot, itemsSide, sprite: "");
         }
-        Make("RemoveButton", itemsSide, text: "Remove", onClick: () => manager.RemoveItem(""));
+        Make("RemoveButton", text: "Remove", onClick: () => manager.RemoveItem(""));
 
         GameObject final = Make("FinalEncounter", active: false);
         final.AddComponent<FinalEncounter>();

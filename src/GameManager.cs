@@ -183,6 +183,10 @@ public class GameManager : MonoBehaviour
     }
     public void ChooseItem(string itemName){
 
+        if (index >= ItemsSide.transform.childCount || itemsList.Contains(itemName))
+        {
+            return;
+        }
         itemsList.Add(itemName);
         ItemsSide.transform.GetChild(index).GetComponent<Image>().sprite = Resources.Load<Sprite>("Item"+itemName);
         index++;

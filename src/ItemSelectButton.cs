@@ -28,7 +28,7 @@ public class ItemSelectButton : MonoBehaviour
     void OnMouseDown()
     {
 
-        if (isTouched)
+        if (isTouched && gameManager.transform.GetComponent<GameManager>().index < ItemsSide.transform.childCount && !gameManager.transform.GetComponent<GameManager>().itemsList.Contains(transform.name))
         { 
             gameManager.transform.GetComponent<GameManager>().itemsList.Add(transform.name);
             ItemsSide.transform.GetChild(gameManager.transform.GetComponent<GameManager>().index).GetComponent<Image>().sprite = Resources.Load<Sprite>("Item"+transform.name);

@@ -40,9 +40,10 @@ public class GameTests
     [Fact]
     public void ItemButtonsFillTheSlotsAndRemoveTakesTheLastBack()
     {
-        Play("click Sword", "click Rope");
+        Play("click Sword", "click Rope", "click Sword");
         Assert.Equal(new[] { "Sword", "Rope" }, manager.itemsList);
         Assert.Equal(("ItemSword", "ItemRope"), (Sprite("Slot0"), Sprite("Slot1")));
+        Assert.Null(Sprite("Slot2"));
         Play("click RemoveButton");
         Assert.Equal(new[] { "Sword" }, manager.itemsList);
         Assert.Null(Sprite("Slot1"));

@@ -144,6 +144,8 @@ namespace UnityEngine
             set => localPosition = parent == null ? value : value - parent.position;
         }
 
+        public int childCount => children.Count;
+
         public Transform GetChild(int index)
         {
             return children[index];
