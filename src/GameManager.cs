@@ -43,7 +43,7 @@ public class GameManager : MonoBehaviour
         {
             if (_instance == null)
             {
-                _instance = new GameManager();
+                _instance = FindObjectOfType<GameManager>();
             }
             return _instance;
         }

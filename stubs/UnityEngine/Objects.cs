@@ -22,6 +22,11 @@ namespace UnityEngine
             Engine.Wake(clone);
             return clone;
         }
+
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            return Engine.objects.Where(found => found.activeInHierarchy).SelectMany(found => found.components).OfType<T>().FirstOrDefault();
+        }
     }
 
     public class GameObject : Object
