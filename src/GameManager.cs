@@ -124,7 +124,7 @@ public class GameManager : MonoBehaviour
         var filePath = Path.Combine(Directory.GetCurrentDirectory(), "\\EncounterSheet.csv");
         
 
-        StreamReader reader = new StreamReader(Path.Combine(Directory.GetCurrentDirectory(), "Assets", "Resources", "EncounterSheet.csv"));
+        StringReader reader = new StringReader(Resources.Load<TextAsset>("EncounterSheet").text);
         bool endOfFile = false;
 
         while(!endOfFile){

@@ -193,6 +193,11 @@ namespace UnityEngine
     {
     }
 
+    public class TextAsset : Object
+    {
+        public string text { get; internal set; }
+    }
+
     public class Texture2D : Object
     {
     }
@@ -214,6 +219,11 @@ namespace UnityEngine
     {
         public static T Load<T>(string path) where T : Object, new()
         {
+            if (typeof(T) == typeof(TextAsset))
+            {
+                string text = Path.Combine("Assets", "Resources", path + ".csv");
+                return File.Exists(text) ? new TextAsset { name = path, text = File.ReadAllText(text) } as T : null;
+            }
             return File.Exists(Path.Combine("Assets", "Resources", path + ".png")) ? new T { name = path } : null;
         }
     }
