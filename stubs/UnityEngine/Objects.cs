@@ -219,12 +219,12 @@ namespace UnityEngine
     {
         public static T Load<T>(string path) where T : Object, new()
         {
+            string file = Path.Combine("Assets", "Resources", path);
             if (typeof(T) == typeof(TextAsset))
             {
-                string text = Path.Combine("Assets", "Resources", path + ".csv");
-                return File.Exists(text) ? new TextAsset { name = path, text = File.ReadAllText(text) } as T : null;
+                return File.Exists(file + ".csv") ? new TextAsset { name = path, text = File.ReadAllText(file + ".csv") } as T : null;
             }
-            return File.Exists(Path.Combine("Assets", "Resources", path + ".png")) ? new T { name = path } : null;
+            return File.Exists(file + ".png") ? new T { name = path } : null;
         }
     }
 
