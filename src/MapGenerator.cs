@@ -22,9 +22,9 @@ public class MapGenerator : MonoBehaviour
     public GameObject EncInfo;
     public GameObject finalEnc;
     private List<OneHeroEncounter> currClickable;
-    private bool movemapplease;
+    private bool movingMap;
     private Vector3 origin;
-    private float temporigin;
+    private float distanceMoved;
 
     public int encounterLevel;
 
@@ -51,22 +51,22 @@ public class MapGenerator : MonoBehaviour
         }
     }
 
-    public List<OneHeroEncounter> gnl2(){
+    public List<OneHeroEncounter> GenerateNextLayerEncounters(){
 
-        int temp = new System.Random().Next(MIN_NEW_NODES_AMOUNT, MAX_NEW_NODES_AMOUNT+1);
+        int numOfNewEncounters = new System.Random().Next(MIN_NEW_NODES_AMOUNT, MAX_NEW_NODES_AMOUNT+1);
 
-        List<OneHeroEncounter> ennyi = new List<OneHeroEncounter>();
+        List<OneHeroEncounter> encounters = new List<OneHeroEncounter>();
 
-        for(int i = 0; i <temp; i++){
+        for(int i = 0; i <numOfNewEncounters; i++){
 
             OneHeroEncounter enc = gameManager.GetComponent<GameManager>().EncounterStash.GetRandomItem();
 
-            ennyi.Add(enc);
+            encounters.Add(enc);
 
 
         }
 
-        return ennyi;
+        return encounters;
     }
 
     void Start()
@@ -77,7 +77,7 @@ public class MapGenerator : MonoBehaviour
         gameManager.GetComponent<GameManager>().init();
         System.Random temp = new System.Random();
         GetComponent<Image>().sprite = Resources.Load<Sprite>("Map"+temp.Next(1,6));
-        movemapplease = false;
+        movingMap = false;
         origin = transform.position;
     }
 
@@ -88,8 +88,8 @@ public class MapGenerator : MonoBehaviour
     }
 
     public void MoveMap(){
-        movemapplease = true;
-        temporigin = 0;
+        movingMap = true;
+        distanceMoved = 0;
     }
 
     public void generateLayer(int encounterLevel){
@@ -116,7 +116,7 @@ public class MapGenerator : MonoBehaviour
 
         }
 
-        currClickable = gnl2();
+        currClickable = GenerateNextLayerEncounters();
 
         for(int i = 0; i < currClickable.Count; i++){
 
@@ -143,9 +143,9 @@ public class MapGenerator : MonoBehaviour
     {
 
 
-        if(movemapplease && temporigin < 90){
+        if(movingMap && distanceMoved < 90){
             transform.position += new Vector3(0,-1,0);
-            temporigin++;
+            distanceMoved++;
         }
 
 
