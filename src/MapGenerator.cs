@@ -75,8 +75,7 @@ public class MapGenerator : MonoBehaviour
         currentEncounterNumber = 0;
 
         gameManager.GetComponent<GameManager>().init();
-        System.Random temp = new System.Random();
-        GetComponent<Image>().sprite = Resources.Load<Sprite>("Map"+temp.Next(1,6));
+        GetComponent<Image>().sprite = Resources.Load<Sprite>("Map"+new System.Random().Next(1,6));
         movingMap = false;
         origin = transform.position;
     }
@@ -95,7 +94,7 @@ public class MapGenerator : MonoBehaviour
     public void generateLayer(int encounterLevel){
         currentEncounterNumber++;
 
-        if(currentEncounterNumber == 9){
+        if(currentEncounterNumber == MAX_NUM_OF_ENCOUNTERS){
 
             finalEnc.SetActive(true);
             return;
@@ -110,7 +109,7 @@ public class MapGenerator : MonoBehaviour
         
         encounterPosition = new GameObject[4];
 
-        for(int i =0; i < 3; i ++){
+        for(int i =0; i < MAX_NEW_NODES_AMOUNT; i ++){
 
             encounterPosition[i] = transform.GetChild(encounterLevel).GetChild(i).gameObject;
 
