@@ -29,9 +29,9 @@ public class EncounterNodeAdapter : MonoBehaviour
         currentEncounter = encounter;
     }
 
-    public void add(EncounterNodeAdapter NextEncounters)
+    public void add(EncounterNodeAdapter nextNode)
     {
-        (nextEncounters ??= new List<EncounterNodeAdapter>()).Add(NextEncounters);
+        (nextEncounters ??= new List<EncounterNodeAdapter>()).Add(nextNode);
     }
 
     public List<EncounterNodeAdapter> GetNextNodes()

@@ -56,9 +56,9 @@ public class OneHeroEncounter : AEncounter
 
         if(!selectedHero.item.Equals(itemNameToPass)){
 
-            int temp= new System.Random().Next(1, 7);
+            int roll= new System.Random().Next(1, 7);
 
-            if (selectedHero.cun + temp <= minCunToPass && selectedHero.moral + temp <= minMorToPass && selectedHero.str + temp <= minStrToPass)
+            if (selectedHero.cun + roll <= minCunToPass && selectedHero.moral + roll <= minMorToPass && selectedHero.str + roll <= minStrToPass)
             {
                 Penalty();
                 return false;

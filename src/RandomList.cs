@@ -20,9 +20,9 @@ public class RandomList<T>{
     public T GetRandomItem(){
         System.Random random = new System.Random();
         int rand = random.Next(0, stash.Count);
-        T temp = stash[rand];
+        T item = stash[rand];
         stash.RemoveAt(rand);
-        return temp;
+        return item;
 
     }
 
