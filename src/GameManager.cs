@@ -121,8 +121,6 @@ public class GameManager : MonoBehaviour
 
     private void loadEncounters(){
         
-        var filePath = Path.Combine(Directory.GetCurrentDirectory(), "\\EncounterSheet.csv");
-        
 
         StringReader reader = new StringReader(Resources.Load<TextAsset>("EncounterSheet").text);
         bool endOfFile = false;
